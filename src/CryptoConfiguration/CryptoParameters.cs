@@ -10,21 +10,18 @@ namespace CryptoConfiguration
         #region Accessors
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
         internal static string GetPassphrase()
         {
             return GetResourceString(1362);
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
         internal static int GetIterationCount()
         {
             return 13;
         }
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        [global::System.Runtime.CompilerServices.SpecialNameAttribute()]
         internal static int GetKeySize()
         {
             return 192;
