@@ -10,7 +10,7 @@ namespace CryptoConfiguration
         #region Accessors
         
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static string GetPassphrase()
+        internal static string GetHashName()
         {
             return GetResourceString(1362);
         }

@@ -25,7 +25,7 @@ namespace Quatevia.Outils.Crypto
             sIV = ILKIqXSVhx3l3lmHwt.cIU3eJunA(1132);
             if (LicenceID == sKey)
             {
-                return Decrypt(RulesString, sPassPhrase, sSalt, CryptoParameters.GetPassphrase(), CryptoParameters.GetIterationCount(), sIV, CryptoParameters.GetKeySize());
+                return Decrypt(RulesString, sPassPhrase, sSalt, CryptoParameters.GetHashName(), CryptoParameters.GetIterationCount(), sIV, CryptoParameters.GetKeySize());
             }
             else
             {
@@ -46,7 +46,7 @@ namespace Quatevia.Outils.Crypto
             sIV = ILKIqXSVhx3l3lmHwt.cIU3eJunA(1132);
             if (LicenceID == sKey)
             {
-                return Encrypt(RulesString, sPassPhrase, sSalt, CryptoParameters.GetPassphrase(), CryptoParameters.GetIterationCount(), sIV, CryptoParameters.GetKeySize());
+                return Encrypt(RulesString, sPassPhrase, sSalt, CryptoParameters.GetHashName(), CryptoParameters.GetIterationCount(), sIV, CryptoParameters.GetKeySize());
             }
             else
             {
