@@ -10,7 +10,7 @@ namespace Quatevia.Outils.Crypto
         private static string Chiffre;
         static CryptPMSI()
         {
-            Chiffre = (ILKIqXSVhx3l3lmHwt.cIU3eJunA(1270));
+            Chiffre = ILKIqXSVhx3l3lmHwt.cIU3eJunA(1270);
         }
 
         /// <summary>
@@ -37,19 +37,19 @@ namespace Quatevia.Outils.Crypto
             {
                 using (SHA256 Sha256 = SHA256.Create())
                 {
-                    saltIPPoss = (ASCIIEncoding.UTF8.GetBytes(password));
+                    saltIPPoss = Encoding.UTF8.GetBytes(password);
                     salt = Convert.FromBase64String(Chiffre);
                     byte[] loadbytes = new byte[salt.Length + saltIPPoss.Length];
                     Buffer.BlockCopy(salt, 0, loadbytes, 0, salt.Length);
                     Buffer.BlockCopy(saltIPPoss, 0, loadbytes, salt.Length, saltIPPoss.Length);
                     byte[] hashIPPoss = Sha256.ComputeHash(loadbytes);
-                    hashStringipp = (Convert.ToBase64String(hashIPPoss));
+                    hashStringipp = Convert.ToBase64String(hashIPPoss);
                 }
             }
             finally
             {
                 if (rng != null)
-                    ((IDisposable)rng).Dispose();
+                    rng.Dispose();
             }
             return hashStringipp;
         }
