@@ -7,10 +7,10 @@ namespace Quatevia.Outils.Crypto
 {
     public class CryptPMSI
     {
-        private static string Chiffre;
+        private static string SaltBase64;
         static CryptPMSI()
         {
-            Chiffre = ILKIqXSVhx3l3lmHwt.cIU3eJunA(1270);
+            SaltBase64 = ILKIqXSVhx3l3lmHwt.cIU3eJunA(1270);
         }
 
         /// <summary>
@@ -31,19 +31,19 @@ namespace Quatevia.Outils.Crypto
                 return string.Empty.PadLeft(44, 'X');
             }
             rng = RandomNumberGenerator.Create();
-            byte[] saltIPPoss;
+            byte[] ippBytes;
             string hashStringipp;
             try
             {
                 using (SHA256 Sha256 = SHA256.Create())
                 {
-                    saltIPPoss = Encoding.UTF8.GetBytes(password);
-                    salt = Convert.FromBase64String(Chiffre);
-                    byte[] loadbytes = new byte[salt.Length + saltIPPoss.Length];
+                    ippBytes = Encoding.UTF8.GetBytes(password);
+                    salt = Convert.FromBase64String(SaltBase64);
+                    byte[] loadbytes = new byte[salt.Length + ippBytes.Length];
                     Buffer.BlockCopy(salt, 0, loadbytes, 0, salt.Length);
-                    Buffer.BlockCopy(saltIPPoss, 0, loadbytes, salt.Length, saltIPPoss.Length);
-                    byte[] hashIPPoss = Sha256.ComputeHash(loadbytes);
-                    hashStringipp = Convert.ToBase64String(hashIPPoss);
+                    Buffer.BlockCopy(ippBytes, 0, loadbytes, salt.Length, ippBytes.Length);
+                    byte[] hashBytes = Sha256.ComputeHash(loadbytes);
+                    hashStringipp = Convert.ToBase64String(hashBytes);
                 }
             }
             finally
